@@ -1,0 +1,257 @@
+using System;
+using System.ComponentModel;
+using Avalonia;
+using Avalonia.Controls;
+using Avalonia.Controls.Primitives;
+using Avalonia.Controls.Templates;
+using Avalonia.Data;
+using Avalonia.Input;
+using Avalonia.Interactivity;
+using Avalonia.Layout;
+using Avalonia.Markup.Xaml.Templates;
+using Avalonia.Media;
+using Avalonia.Styling;
+using Dock.Model;
+using Dock.Model.Controls;
+using Dock.Model.Core;
+using Avalonia.Controls.Converters;
+
+namespace Dock.Avalonia.Diagnostics.Controls;
+
+public partial class RootDockDebug : UserControl, INotifyPropertyChanged
+{
+    private static readonly Type[] s_contentTemplateTypes =
+    {
+        typeof(IDock),
+        typeof(IDockable),
+        typeof(IProportionalDock),
+        typeof(IStackDock),
+        typeof(IDockDock),
+        typeof(IGridDock),
+        typeof(IUniformGridDock),
+        typeof(IWrapDock),
+        typeof(IToolDock),
+        typeof(IDocumentDock),
+        typeof(IDocumentDockContent),
+        typeof(IDockWindow),
+        typeof(IProportionalDockSplitter),
+        typeof(IGridDockSplitter),
+        typeof(IToolContent),
+        typeof(IDocumentContent),
+        typeof(IDocumentTemplate),
+        typeof(IRootDock)
+    };
+
+    private static readonly Type[] s_treeNodeTypes =
+    {
+        typeof(IRootDock),
+        typeof(IProportionalDock),
+        typeof(IStackDock),
+        typeof(IDockDock),
+        typeof(IGridDock),
+        typeof(IUniformGridDock),
+        typeof(IWrapDock),
+        typeof(IToolDock),
+        typeof(IDocumentDock),
+        typeof(IDocumentDockContent),
+        typeof(IDock)
+    };
+
+    private static readonly Type[] s_treeLeafTypes =
+    {
+        typeof(IGridDockSplitter),
+        typeof(IProportionalDockSplitter),
+        typeof(ITool),
+        typeof(IToolContent),
+        typeof(IDocument),
+        typeof(IDocumentContent),
+        typeof(IDockable)
+    };
+
+    private void InitializeLayout()
+    {
+        var nameScope = new NameScope();
+
+        Name = "Root";
+        nameScope.Register("Root", this);
+
+        // Stored as a double so it can be bound straight to FontSize through the resource lookup.
+        Resources.Add("TabItemHeaderFontSize", 14d);
+
+        // Each content type gets an empty template keyed on its type, so the Selected and Root
+        // tabs pick a template by the item's interface.
+        foreach (var type in s_contentTemplateTypes)
+        {
+            DataTemplates.Add(new DataTemplate { DataType = type });
+        }
+
+        var tabControl = new TabControl();
+        // Docking the tabs to the top leaves the last child, the hint line, to fill the remaining
+        // space.
+        DockPanel.SetDock(tabControl, global::Avalonia.Controls.Dock.Top);
+
+        // Layout tab
+        var visible = new TreeView { Name = "Visible" };
+        nameScope.Register("Visible", visible);
+        visible.Bind(ItemsControl.ItemsSourceProperty, new Binding("VisibleDockables"));
+        AddTreeStylesAndTemplates(visible);
+
+        var layoutTab = new TabItem { Content = visible };
+        BindResource(layoutTab, HeaderedContentControl.HeaderProperty, "RootDockDebugLayoutTabString");
+        tabControl.Items.Add(layoutTab);
+
+        // Selected tab
+        var selectedContent = new ContentControl();
+        // The Selected tab follows the Layout tree's selection directly, so selecting in the
+        // Windows tree does not change it.
+        selectedContent.Bind(ContentControl.ContentProperty, new Binding("SelectedItem") { Source = visible });
+
+        var selectedTab = new TabItem
+        {
+            Content = new ScrollViewer
+            {
+                HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled,
+                VerticalScrollBarVisibility = ScrollBarVisibility.Auto,
+                Content = selectedContent
+            }
+        };
+        BindResource(selectedTab, HeaderedContentControl.HeaderProperty, "RootDockDebugSelectedTabString");
+        tabControl.Items.Add(selectedTab);
+
+        // Windows tab
+        var windows = new TreeView { Name = "Windows" };
+        nameScope.Register("Windows", windows);
+        // The Windows tree is rooted at the item selected in the Layout tab, so it lists that
+        // item's Windows and is empty when the selection has none.
+        windows.Bind(DataContextProperty, new Binding("SelectedItem") { Source = visible });
+        windows.Bind(ItemsControl.ItemsSourceProperty, new Binding("Windows"));
+        AddTreeStylesAndTemplates(windows);
+        // Floating windows expand into their layout's visible dockables; the null fallback leaves
+        // a window without a layout as a leaf instead of raising a binding error.
+        windows.DataTemplates.Add(new TreeDataTemplate
+        {
+            DataType = typeof(IDockWindow),
+            ItemsSource = new Binding("Layout.VisibleDockables") { FallbackValue = null }
+        });
+
+        var windowsTab = new TabItem { Content = windows };
+        BindResource(windowsTab, HeaderedContentControl.HeaderProperty, "RootDockDebugWindowsTabString");
+        tabControl.Items.Add(windowsTab);
+
+        // Events tab
+        var eventsPanel = new DockPanel();
+        // The events panel binds to this control rather than the inherited root-dock context,
+        // because EventFilter and FilteredEvents live here.
+        eventsPanel.Bind(DataContextProperty, new Binding { Source = this });
+
+        var filterPanel = new StackPanel
+        {
+            Orientation = Orientation.Horizontal,
+            Margin = new Thickness(0, 0, 0, 4)
+        };
+        DockPanel.SetDock(filterPanel, global::Avalonia.Controls.Dock.Top);
+
+        var filterLabel = new TextBlock { VerticalAlignment = VerticalAlignment.Center };
+        BindResource(filterLabel, TextBlock.TextProperty, "RootDockDebugFilterString");
+        filterPanel.Children.Add(filterLabel);
+
+        var filterBox = new TextBox
+        {
+            Width = 120,
+            Margin = new Thickness(2)
+        };
+        // PropertyChanged updates the filter on every keystroke instead of only when the box loses
+        // focus.
+        filterBox.Bind(TextBox.TextProperty, new Binding("EventFilter") { UpdateSourceTrigger = UpdateSourceTrigger.PropertyChanged });
+        filterPanel.Children.Add(filterBox);
+
+        var resetButton = new Button { Margin = new Thickness(2) };
+        BindResource(resetButton, ContentControl.ContentProperty, "RootDockDebugResetString");
+        resetButton.Click += OnClearEvents;
+        filterPanel.Children.Add(resetButton);
+
+        eventsPanel.Children.Add(filterPanel);
+
+        var eventsList = new ListBox { FontFamily = new FontFamily("Consolas") };
+        eventsList.Bind(ItemsControl.ItemsSourceProperty, new Binding("FilteredEvents"));
+        eventsPanel.Children.Add(eventsList);
+
+        var eventsTab = new TabItem { Content = eventsPanel };
+        BindResource(eventsTab, HeaderedContentControl.HeaderProperty, "RootDockDebugEventsTabString");
+        tabControl.Items.Add(eventsTab);
+
+        // Root tab
+        var rootContent = new ContentControl();
+        // An empty binding shows the inherited DataContext itself, the root object, through the
+        // registered content templates.
+        rootContent.Bind(ContentControl.ContentProperty, new Binding());
+
+        var rootTab = new TabItem
+        {
+            Content = new ScrollViewer
+            {
+                HorizontalScrollBarVisibility = ScrollBarVisibility.Disabled,
+                VerticalScrollBarVisibility = ScrollBarVisibility.Auto,
+                Content = rootContent
+            }
+        };
+        BindResource(rootTab, HeaderedContentControl.HeaderProperty, "RootDockDebugRootTabString");
+        tabControl.Items.Add(rootTab);
+
+        var pickInfo = new TextBlock
+        {
+            Margin = new Thickness(4),
+            HorizontalAlignment = HorizontalAlignment.Center
+        };
+        BindResource(pickInfo, TextBlock.FontSizeProperty, "TabItemHeaderFontSize");
+        BindResource(pickInfo, TextBlock.TextProperty, "RootDockDebugPickInfoString");
+
+        var dockPanel = new DockPanel();
+        dockPanel.Children.Add(tabControl);
+        dockPanel.Children.Add(pickInfo);
+
+        Content = dockPanel;
+
+        // The scope is attached and completed only after every name is registered; a completed
+        // scope accepts no further names.
+        NameScope.SetNameScope(this, nameScope);
+        nameScope.Complete();
+    }
+
+    private static void AddTreeStylesAndTemplates(TreeView tree)
+    {
+        // Tree items are forced open so the whole layout is visible without clicking through each
+        // level.
+        var itemStyle = new Style(x => x.OfType<TreeViewItem>());
+        itemStyle.Setters.Add(new Setter(TreeViewItem.IsExpandedProperty, true));
+        tree.Styles.Add(itemStyle);
+
+        // Template order matters: DataTemplates are matched first-to-last, so specific dock
+        // interfaces come before IDock, and IDock comes last as the catch-all for any other dock
+        // type.
+        foreach (var type in s_treeNodeTypes)
+        {
+            tree.DataTemplates.Add(new TreeDataTemplate
+            {
+                DataType = type,
+                ItemsSource = new Binding("VisibleDockables")
+            });
+        }
+
+        // Leaves are added after all node templates, so a dock never falls through to the plain
+        // IDockable template; within leaves, IDockable comes last as the fallback.
+        foreach (var type in s_treeLeafTypes)
+        {
+            tree.DataTemplates.Add(new DataTemplate { DataType = type });
+        }
+    }
+
+    /// <summary>
+    /// Binding to the resource observable keeps the value in step when the resource changes, for
+    /// example when localized strings are swapped.
+    /// </summary>
+    private static void BindResource(Control target, AvaloniaProperty property, string key)
+    {
+        target.Bind(property, target.GetResourceObservable(key));
+    }
+}

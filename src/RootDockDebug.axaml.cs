@@ -1,5 +1,8 @@
 using System;
+using System.Collections.Generic;
 using System.ComponentModel;
+using System.Globalization;
+using System.Linq;
 using Avalonia;
 using Avalonia.Controls;
 using Avalonia.Controls.Primitives;
@@ -8,9 +11,11 @@ using Avalonia.Data;
 using Avalonia.Input;
 using Avalonia.Interactivity;
 using Avalonia.Layout;
+using Avalonia.Markup.Xaml;
 using Avalonia.Markup.Xaml.Templates;
 using Avalonia.Media;
 using Avalonia.Styling;
+using Dock.Avalonia.Converters;
 using Dock.Model;
 using Dock.Model.Controls;
 using Dock.Model.Core;
@@ -68,6 +73,141 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         typeof(IDockable)
     };
 
+    // The debug view that each content type's template builds; the other content types keep an
+    // empty template.
+    private static readonly Dictionary<Type, Func<Control>> s_contentViews = new()
+    {
+        [typeof(IDock)] = () => new DockDebugView(),
+        [typeof(IDockable)] = () => new DockableDebugView(),
+        [typeof(IProportionalDock)] = () => new ProportionalDockDebugView(),
+        [typeof(IGridDock)] = () => new GridDockDebugView(),
+        [typeof(IUniformGridDock)] = () => new UniformGridDockDebugView(),
+        [typeof(IToolDock)] = () => new ToolDockDebugView(),
+        [typeof(IDocumentDockContent)] = () => new DocumentDockContentDebugView(),
+        [typeof(IDockWindow)] = () => new DockWindowDebugView(),
+        [typeof(IGridDockSplitter)] = () => new GridDockSplitterDebugView(),
+        [typeof(IDocumentContent)] = () => new DocumentContentDebugView(),
+        [typeof(IRootDock)] = () => new RootDockInfoDebugView()
+    };
+
+    // The row builder of each tree type, in the order of s_treeNodeTypes then s_treeLeafTypes;
+    // splitter rows get Build_48's detail view instead of a text row.
+    private static readonly Dictionary<Type, Func<IServiceProvider, object>> s_treeRows = new()
+    {
+        [typeof(IRootDock)] = XamlClosure_1.Build_31,
+        [typeof(IProportionalDock)] = XamlClosure_1.Build_32,
+        [typeof(IStackDock)] = XamlClosure_1.Build_33,
+        [typeof(IDockDock)] = XamlClosure_1.Build_34,
+        [typeof(IGridDock)] = XamlClosure_1.Build_35,
+        [typeof(IUniformGridDock)] = XamlClosure_1.Build_36,
+        [typeof(IWrapDock)] = XamlClosure_1.Build_37,
+        [typeof(IToolDock)] = XamlClosure_1.Build_38,
+        [typeof(IDocumentDock)] = XamlClosure_1.Build_39,
+        [typeof(IDocumentDockContent)] = XamlClosure_1.Build_40,
+        [typeof(IDock)] = XamlClosure_1.Build_41,
+        [typeof(IGridDockSplitter)] = XamlClosure_1.Build_48,
+        [typeof(IProportionalDockSplitter)] = XamlClosure_1.Build_42,
+        [typeof(ITool)] = XamlClosure_1.Build_43,
+        [typeof(IToolContent)] = XamlClosure_1.Build_44,
+        [typeof(IDocument)] = XamlClosure_1.Build_45,
+        [typeof(IDocumentContent)] = XamlClosure_1.Build_46,
+        [typeof(IDockable)] = XamlClosure_1.Build_47
+    };
+
+    private readonly List<string> _events = new();
+    private readonly List<INotifyPropertyChanged> _observed = new();
+    private string? _eventFilter;
+    private PropertyChangedEventHandler? _propertyChanged;
+
+    /// <summary>
+    /// Initializes a new instance of the <see cref="RootDockDebug"/> class.
+    /// </summary>
+    public RootDockDebug()
+    {
+        InitializeLayout();
+    }
+
+    /// <summary>
+    /// Announces <see cref="EventFilter"/> and <see cref="FilteredEvents"/>; AvaloniaObject's own
+    /// event announces only Avalonia properties.
+    /// </summary>
+    event PropertyChangedEventHandler? INotifyPropertyChanged.PropertyChanged
+    {
+        add => _propertyChanged += value;
+        remove => _propertyChanged -= value;
+    }
+
+    /// <summary>
+    /// Gets or sets the text that the Events tab narrows the log to.
+    /// </summary>
+    public string? EventFilter
+    {
+        get => _eventFilter;
+        set
+        {
+            _eventFilter = value;
+            OnPropertyChanged(nameof(EventFilter));
+            OnPropertyChanged(nameof(FilteredEvents));
+        }
+    }
+
+    /// <summary>
+    /// Gets the logged changes that contain <see cref="EventFilter"/>, ignoring case; an empty
+    /// filter gives them all.
+    /// </summary>
+    public IReadOnlyList<string> FilteredEvents =>
+        _events.Where(line => line.Contains(_eventFilter ?? "", StringComparison.OrdinalIgnoreCase)).ToList();
+
+    /// <inheritdoc/>
+    protected override void OnDataContextChanged(EventArgs e)
+    {
+        base.OnDataContextChanged(e);
+
+        // The log follows the layout shown: the previous layout is no longer listened to.
+        foreach (var source in _observed)
+        {
+            source.PropertyChanged -= OnLayoutPropertyChanged;
+        }
+
+        _observed.Clear();
+        Observe(DataContext);
+    }
+
+    private void Observe(object? item)
+    {
+        if (item is INotifyPropertyChanged source)
+        {
+            source.PropertyChanged += OnLayoutPropertyChanged;
+            _observed.Add(source);
+        }
+
+        if (item is IDock { VisibleDockables: { } dockables })
+        {
+            foreach (var dockable in dockables)
+            {
+                Observe(dockable);
+            }
+        }
+    }
+
+    private void OnLayoutPropertyChanged(object? sender, PropertyChangedEventArgs e)
+    {
+        var name = TitleOrTypeNameConverter.Instance.Convert(sender, typeof(string), null, CultureInfo.InvariantCulture);
+        _events.Add($"{name}: {e.PropertyName}");
+        OnPropertyChanged(nameof(FilteredEvents));
+    }
+
+    private void OnClearEvents(object? sender, RoutedEventArgs e)
+    {
+        _events.Clear();
+        OnPropertyChanged(nameof(FilteredEvents));
+    }
+
+    private void OnPropertyChanged(string propertyName)
+    {
+        _propertyChanged?.Invoke(this, new PropertyChangedEventArgs(propertyName));
+    }
+
     private void InitializeLayout()
     {
         var nameScope = new NameScope();
@@ -77,12 +217,20 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
 
         // Stored as a double so it can be bound straight to FontSize through the resource lookup.
         Resources.Add("TabItemHeaderFontSize", 14d);
+        // The panel's strings ship with it, so a host needs no setup.
+        Resources.MergedDictionaries.Add((IResourceProvider)AvaloniaXamlLoader.Load(
+            new Uri("avares://Dock.Avalonia.Diagnostics/RootDockDebugStrings.axaml")));
 
-        // Each content type gets an empty template keyed on its type, so the Selected and Root
-        // tabs pick a template by the item's interface.
+        // Each content type gets a template keyed on its type that builds its debug view, or an
+        // empty one where it has none, so the Selected and Root tabs pick a view by the item's
+        // interface.
         foreach (var type in s_contentTemplateTypes)
         {
-            DataTemplates.Add(new DataTemplate { DataType = type });
+            DataTemplates.Add(new DataTemplate
+            {
+                DataType = type,
+                Content = s_contentViews.TryGetValue(type, out var view) ? Template(_ => view()) : null
+            });
         }
 
         var tabControl = new TabControl();
@@ -131,7 +279,8 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         windows.DataTemplates.Add(new TreeDataTemplate
         {
             DataType = typeof(IDockWindow),
-            ItemsSource = new Binding("Layout.VisibleDockables") { FallbackValue = null }
+            ItemsSource = new Binding("Layout.VisibleDockables") { FallbackValue = null },
+            Content = Template(XamlClosure_1.Build_31)
         });
 
         var windowsTab = new TabItem { Content = windows };
@@ -234,7 +383,8 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
             tree.DataTemplates.Add(new TreeDataTemplate
             {
                 DataType = type,
-                ItemsSource = new Binding("VisibleDockables")
+                ItemsSource = new Binding("VisibleDockables"),
+                Content = Template(s_treeRows[type])
             });
         }
 
@@ -242,8 +392,17 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         // IDockable template; within leaves, IDockable comes last as the fallback.
         foreach (var type in s_treeLeafTypes)
         {
-            tree.DataTemplates.Add(new DataTemplate { DataType = type });
+            tree.DataTemplates.Add(new DataTemplate { DataType = type, Content = Template(s_treeRows[type]) });
         }
+    }
+
+    /// <summary>
+    /// Wraps a builder in the form that a XAML template's Content takes; each call builds new
+    /// controls.
+    /// </summary>
+    private static Func<IServiceProvider?, object?> Template(Func<IServiceProvider, object> build)
+    {
+        return provider => new TemplateResult<Control>((Control)build(provider!), new NameScope());
     }
 
     /// <summary>

@@ -229,7 +229,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
             DataTemplates.Add(new DataTemplate
             {
                 DataType = type,
-                Content = s_contentViews.TryGetValue(type, out var view) ? Template(_ => view()) : null
+                Content = s_contentViews.TryGetValue(type, out var view) ? ToTemplateContent(_ => view()) : null
             });
         }
 
@@ -280,7 +280,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         {
             DataType = typeof(IDockWindow),
             ItemsSource = new Binding("Layout.VisibleDockables") { FallbackValue = null },
-            Content = Template(XamlClosure_1.Build_31)
+            Content = ToTemplateContent(XamlClosure_1.Build_31)
         });
 
         var windowsTab = new TabItem { Content = windows };
@@ -384,7 +384,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
             {
                 DataType = type,
                 ItemsSource = new Binding("VisibleDockables"),
-                Content = Template(s_treeRows[type])
+                Content = ToTemplateContent(s_treeRows[type])
             });
         }
 
@@ -392,7 +392,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         // IDockable template; within leaves, IDockable comes last as the fallback.
         foreach (var type in s_treeLeafTypes)
         {
-            tree.DataTemplates.Add(new DataTemplate { DataType = type, Content = Template(s_treeRows[type]) });
+            tree.DataTemplates.Add(new DataTemplate { DataType = type, Content = ToTemplateContent(s_treeRows[type]) });
         }
     }
 
@@ -400,7 +400,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
     /// Wraps a builder in the form that a XAML template's Content takes; each call builds new
     /// controls.
     /// </summary>
-    private static Func<IServiceProvider?, object?> Template(Func<IServiceProvider, object> build)
+    private static Func<IServiceProvider?, object?> ToTemplateContent(Func<IServiceProvider, object> build)
     {
         return provider => new TemplateResult<Control>((Control)build(provider!), new NameScope());
     }

@@ -18,17 +18,16 @@ public class RootDockDebugTests
 {
     private readonly Tool _explorer = new() { Title = "Explorer" };
     private readonly GridDockSplitter _splitter = new();
-    private readonly ToolDock _tools;
     private readonly RootDock _floating;
     private readonly RootDock _root;
     private readonly RootDockDebug _debug;
 
     public RootDockDebugTests()
     {
-        _tools = new ToolDock { Title = "Tools", VisibleDockables = [_explorer, new Tool()] };
+        var tools = new ToolDock { Title = "Tools", VisibleDockables = [_explorer, new Tool()] };
         var window = new DockWindow { Title = "Tool window", Layout = new RootDock { VisibleDockables = [new Tool { Title = "Output" }] } };
         _floating = new RootDock { Title = "Floating layouts", Windows = [window] };
-        _root = new RootDock { Title = "Root", VisibleDockables = [_tools, _splitter, _floating] };
+        _root = new RootDock { Title = "Root", VisibleDockables = [tools, _splitter, _floating] };
         _debug = new RootDockDebug { DataContext = _root };
         new Window { Content = _debug }.Show();
     }

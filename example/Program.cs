@@ -42,18 +42,14 @@ internal class App : Application
                             DocumentTemplate = new DocumentTemplate()
                         }
                     ]
-                },
-                new RootDock
+                }
+            ],
+            Windows =
+            [
+                new DockWindow
                 {
-                    Title = "Floating layouts",
-                    Windows =
-                    [
-                        new DockWindow
-                        {
-                            Title = "Tool window",
-                            Layout = new RootDock { VisibleDockables = [new Tool { Title = "Output" }] }
-                        }
-                    ]
+                    Title = "Tool window",
+                    Layout = new RootDock { VisibleDockables = [new Tool { Title = "Output" }] }
                 }
             ]
         };

@@ -27,8 +27,6 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
 {
     private static readonly Type[] s_contentTemplateTypes =
     {
-        typeof(IDock),
-        typeof(IDockable),
         typeof(IProportionalDock),
         typeof(IStackDock),
         typeof(IDockDock),
@@ -44,7 +42,9 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         typeof(IToolContent),
         typeof(IDocumentContent),
         typeof(IDocumentTemplate),
-        typeof(IRootDock)
+        typeof(IRootDock),
+        typeof(IDock),
+        typeof(IDockable)
     };
 
     private static readonly Type[] s_treeNodeTypes =
@@ -73,8 +73,8 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         typeof(IDockable)
     };
 
-    // The debug view that each content type's template builds; the other content types keep an
-    // empty template.
+    // The debug view that each content type's template builds; the other content types get no
+    // template and fall through to a more general one.
     private static readonly Dictionary<Type, Func<Control>> s_contentViews = new()
     {
         [typeof(IDock)] = () => new DockDebugView(),
@@ -221,15 +221,19 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         Resources.MergedDictionaries.Add((IResourceProvider)AvaloniaXamlLoader.Load(
             new Uri("avares://Dock.Avalonia.Diagnostics/RootDockDebugStrings.axaml")));
 
-        // Each content type gets a template keyed on its type that builds its debug view, or an
-        // empty one where it has none, so the Selected and Root tabs pick a view by the item's
-        // interface.
-        foreach (var type in s_contentTemplateTypes)
+        // Each content type with a debug view gets a template keyed on its type, so the Selected and
+        // Root tabs pick a view by the item's interface. Templates match first to last, so the
+        // specific types come before IDock and IDockable, and their view shows under the general
+        // one of a dock or dockable, which keeps the shared fields in sight.
+        foreach (var type in s_contentTemplateTypes.Where(s_contentViews.ContainsKey))
         {
+            var general = typeof(IDock).IsAssignableFrom(type) ? typeof(IDock) : typeof(IDockable);
             DataTemplates.Add(new DataTemplate
             {
                 DataType = type,
-                Content = s_contentViews.TryGetValue(type, out var view) ? ToTemplateContent(_ => view()) : null
+                Content = ToTemplateContent(_ => type == general || !general.IsAssignableFrom(type)
+                    ? s_contentViews[type]()
+                    : new StackPanel { Children = { s_contentViews[general](), s_contentViews[type]() } })
             });
         }
 
@@ -269,9 +273,9 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         // Windows tab
         var windows = new TreeView { Name = "Windows" };
         nameScope.Register("Windows", windows);
-        // The Windows tree is rooted at the item selected in the Layout tab, so it lists that
-        // item's Windows and is empty when the selection has none.
-        windows.Bind(DataContextProperty, new Binding("SelectedItem") { Source = visible });
+        // The Windows tree is rooted at the layout's root, which holds the floating windows, and
+        // not at the Layout tab's selection, which is only one of the root's dockables.
+        windows.Bind(DataContextProperty, new Binding("DataContext") { Source = this });
         windows.Bind(ItemsControl.ItemsSourceProperty, new Binding("Windows"));
         AddTreeStylesAndTemplates(windows);
         // Floating windows expand into their layout's visible dockables; the null fallback leaves

@@ -18,7 +18,7 @@ public class RootDockDebugTests
 {
     private readonly Tool _explorer = new() { Title = "Explorer" };
     private readonly GridDockSplitter _splitter = new();
-    private readonly RootDock _floating;
+    private readonly DocumentDock _documents = new() { Title = "Documents" };
     private readonly RootDock _root;
     private readonly RootDockDebug _debug;
 
@@ -26,8 +26,8 @@ public class RootDockDebugTests
     {
         var tools = new ToolDock { Title = "Tools", VisibleDockables = [_explorer, new Tool()] };
         var window = new DockWindow { Title = "Tool window", Layout = new RootDock { VisibleDockables = [new Tool { Title = "Output" }] } };
-        _floating = new RootDock { Title = "Floating layouts", Windows = [window] };
-        _root = new RootDock { Title = "Root", VisibleDockables = [tools, _splitter, _floating] };
+        var nested = new RootDock { Title = "Nested root" };
+        _root = new RootDock { Title = "Root", VisibleDockables = [tools, _splitter, _documents, nested], Windows = [window] };
         _debug = new RootDockDebug { DataContext = _root };
         new Window { Content = _debug }.Show();
     }
@@ -42,32 +42,31 @@ public class RootDockDebugTests
         Assert.Contains("Tools", rows);
         Assert.Contains("Explorer", rows);
         Assert.Contains(nameof(Tool), rows);
-        Assert.Contains("Floating layouts", rows);
+        Assert.Contains("Nested root", rows);
         Assert.Same(_splitter, tree.GetVisualDescendants().OfType<GridDockSplitterDebugView>().Single().DataContext);
     }
 
     [AvaloniaFact]
-    public void Selected_tab_shows_the_view_of_the_selected_item()
+    public void Selected_tab_shows_the_general_and_the_specific_view_of_the_selected_item()
     {
-        _debug.FindControl<TreeView>("Visible")!.SelectedItem = _explorer;
-        var view = ShowTab(1).OfType<DockableDebugView>().Single();
+        var layout = _debug.FindControl<TreeView>("Visible")!;
+        layout.SelectedItem = _explorer;
+        Assert.Same(_explorer, ShowTab(1).OfType<DockableDebugView>().Single().DataContext);
 
-        Assert.Same(_explorer, view.DataContext);
+        // IDocumentDock has no view, so a document dock gets the IDocumentDockContent one.
+        layout.SelectedItem = _documents;
+        var views = ShowTab(1).ToList();
+        Assert.Same(_documents, views.OfType<DockDebugView>().Single().DataContext);
+        Assert.Same(_documents, views.OfType<DocumentDockContentDebugView>().Single().DataContext);
     }
 
     [AvaloniaFact]
-    public void Windows_tab_lists_the_selection_windows_and_their_layouts()
+    public void Windows_tab_lists_the_root_windows_and_their_layouts_whatever_is_selected()
     {
-        var layout = _debug.FindControl<TreeView>("Visible")!;
-        var windows = _debug.FindControl<TreeView>("Windows")!;
-        layout.SelectedItem = _floating;
+        _debug.FindControl<TreeView>("Visible")!.SelectedItem = _explorer;
 
         var rows = ShowTab(2).OfType<TextBlock>().Select(t => t.Text).ToList();
         Assert.Equal(new[] { "Tool window", "Output" }, rows);
-
-        layout.SelectedItem = _explorer;
-        Dispatcher.UIThread.RunJobs();
-        Assert.Empty(windows.GetVisualDescendants().OfType<TreeViewItem>());
     }
 
     [AvaloniaFact]
@@ -97,9 +96,11 @@ public class RootDockDebugTests
     [AvaloniaFact]
     public void Root_tab_shows_the_root_view_with_labels_from_the_strings()
     {
-        var view = ShowTab(4).OfType<DockDebugView>().Single();
+        var views = ShowTab(4).ToList();
+        var view = views.OfType<DockDebugView>().Single();
 
         Assert.Same(_root, view.DataContext);
+        Assert.Same(_root, views.OfType<RootDockInfoDebugView>().Single().DataContext);
         Assert.Equal("Root", view.GetLogicalDescendants().OfType<TextBox>().ElementAt(1).Text);
         Assert.Contains("ActiveDockable", view.GetLogicalDescendants().OfType<TextBlock>().Select(t => t.Text));
     }

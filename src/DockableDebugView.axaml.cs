@@ -5,7 +5,7 @@ using Dock.Model.Controls;
 namespace Dock.Avalonia.Diagnostics.Controls
 {
     /// <summary>
-    /// Interaction logic for DockableDebugView.xaml
+    /// Interaction logic for DockableDebugView.axaml
     /// </summary>
     public class DockableDebugView : UserControl
     {

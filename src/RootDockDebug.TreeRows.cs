@@ -6,14 +6,14 @@ namespace Dock.Avalonia.Diagnostics.Controls;
 
 public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyPropertyChanged
 {
-    private partial class XamlClosure_1
+    private partial class TreeRowBuilders
     {
         /// <summary>
         /// Builds one list-row template: a TextBlock whose Text is bound through
         /// TitleOrTypeNameConverter, so each docked item shows its title, or its type name when it
         /// has no title. The service provider argument is not read.
         /// </summary>
-        public static object Build_31(global::System.IServiceProvider param)
+        public static object BuildRootDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -29,11 +29,11 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             return textBlock;
         }
         /// <summary>
-        /// Same shape as the builder above. Each numbered builder serves a different template in
+        /// Same shape as the builder above. Each builder serves a different template in
         /// the panel, so changing how one row is labelled means editing its own builder and leaving
         /// the others alone.
         /// </summary>
-        public static object Build_32(global::System.IServiceProvider param)
+        public static object BuildProportionalDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -45,7 +45,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
         /// Identical to the neighbouring builders; the display rule of title, else type name, is
         /// the same for all of these lists.
         /// </summary>
-        public static object Build_33(global::System.IServiceProvider param)
+        public static object BuildStackDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -53,7 +53,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_34(global::System.IServiceProvider param)
+        public static object BuildDockDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -61,7 +61,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_35(global::System.IServiceProvider param)
+        public static object BuildGridDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -73,7 +73,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
         /// Another title-or-type-name row. Swapping the converter here would change only the list
         /// this builder belongs to.
         /// </summary>
-        public static object Build_36(global::System.IServiceProvider param)
+        public static object BuildUniformGridDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -81,7 +81,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_37(global::System.IServiceProvider param)
+        public static object BuildWrapDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -89,7 +89,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_38(global::System.IServiceProvider param)
+        public static object BuildToolDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -97,7 +97,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_39(global::System.IServiceProvider param)
+        public static object BuildDocumentDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -109,7 +109,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
         /// Same pattern again; the TextProperty binding is one-way display of the converted value,
         /// not an editor.
         /// </summary>
-        public static object Build_40(global::System.IServiceProvider param)
+        public static object BuildDocumentDockContentRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -117,7 +117,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_41(global::System.IServiceProvider param)
+        public static object BuildDockRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -125,7 +125,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_42(global::System.IServiceProvider param)
+        public static object BuildProportionalDockSplitterRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -133,7 +133,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_43(global::System.IServiceProvider param)
+        public static object BuildToolRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -145,7 +145,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
         /// Same pattern; the returned object is typed as object because template builders share one
         /// signature.
         /// </summary>
-        public static object Build_44(global::System.IServiceProvider param)
+        public static object BuildToolContentRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -153,7 +153,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_45(global::System.IServiceProvider param)
+        public static object BuildDocumentRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -161,7 +161,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
             return textBlock;
         }
-        public static object Build_46(global::System.IServiceProvider param)
+        public static object BuildDocumentContentRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -172,7 +172,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
         /// <summary>
         /// Last of the title-or-type-name row builders before the splitter entry.
         /// </summary>
-        public static object Build_47(global::System.IServiceProvider param)
+        public static object BuildDockableRow(global::System.IServiceProvider provider)
         {
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
@@ -185,7 +185,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
         /// GridDockSplitterDebugView. A new instance is created per call for the same single-parent
         /// reason as the TextBlocks above.
         /// </summary>
-        public static object Build_48(global::System.IServiceProvider param)
+        public static object BuildGridDockSplitterRow(global::System.IServiceProvider provider)
         {
             return new global::Dock.Avalonia.Diagnostics.Controls.GridDockSplitterDebugView();
         }

@@ -91,27 +91,27 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
     };
 
     // The row builder of each tree type, in the order of s_treeNodeTypes then s_treeLeafTypes;
-    // splitter rows get Build_48's detail view instead of a text row.
+    // splitter rows get BuildGridDockSplitterRow's detail view instead of a text row.
     private static readonly Dictionary<Type, Func<IServiceProvider, object>> s_treeRows = new()
     {
-        [typeof(IRootDock)] = XamlClosure_1.Build_31,
-        [typeof(IProportionalDock)] = XamlClosure_1.Build_32,
-        [typeof(IStackDock)] = XamlClosure_1.Build_33,
-        [typeof(IDockDock)] = XamlClosure_1.Build_34,
-        [typeof(IGridDock)] = XamlClosure_1.Build_35,
-        [typeof(IUniformGridDock)] = XamlClosure_1.Build_36,
-        [typeof(IWrapDock)] = XamlClosure_1.Build_37,
-        [typeof(IToolDock)] = XamlClosure_1.Build_38,
-        [typeof(IDocumentDock)] = XamlClosure_1.Build_39,
-        [typeof(IDocumentDockContent)] = XamlClosure_1.Build_40,
-        [typeof(IDock)] = XamlClosure_1.Build_41,
-        [typeof(IGridDockSplitter)] = XamlClosure_1.Build_48,
-        [typeof(IProportionalDockSplitter)] = XamlClosure_1.Build_42,
-        [typeof(ITool)] = XamlClosure_1.Build_43,
-        [typeof(IToolContent)] = XamlClosure_1.Build_44,
-        [typeof(IDocument)] = XamlClosure_1.Build_45,
-        [typeof(IDocumentContent)] = XamlClosure_1.Build_46,
-        [typeof(IDockable)] = XamlClosure_1.Build_47
+        [typeof(IRootDock)] = TreeRowBuilders.BuildRootDockRow,
+        [typeof(IProportionalDock)] = TreeRowBuilders.BuildProportionalDockRow,
+        [typeof(IStackDock)] = TreeRowBuilders.BuildStackDockRow,
+        [typeof(IDockDock)] = TreeRowBuilders.BuildDockDockRow,
+        [typeof(IGridDock)] = TreeRowBuilders.BuildGridDockRow,
+        [typeof(IUniformGridDock)] = TreeRowBuilders.BuildUniformGridDockRow,
+        [typeof(IWrapDock)] = TreeRowBuilders.BuildWrapDockRow,
+        [typeof(IToolDock)] = TreeRowBuilders.BuildToolDockRow,
+        [typeof(IDocumentDock)] = TreeRowBuilders.BuildDocumentDockRow,
+        [typeof(IDocumentDockContent)] = TreeRowBuilders.BuildDocumentDockContentRow,
+        [typeof(IDock)] = TreeRowBuilders.BuildDockRow,
+        [typeof(IGridDockSplitter)] = TreeRowBuilders.BuildGridDockSplitterRow,
+        [typeof(IProportionalDockSplitter)] = TreeRowBuilders.BuildProportionalDockSplitterRow,
+        [typeof(ITool)] = TreeRowBuilders.BuildToolRow,
+        [typeof(IToolContent)] = TreeRowBuilders.BuildToolContentRow,
+        [typeof(IDocument)] = TreeRowBuilders.BuildDocumentRow,
+        [typeof(IDocumentContent)] = TreeRowBuilders.BuildDocumentContentRow,
+        [typeof(IDockable)] = TreeRowBuilders.BuildDockableRow
     };
 
     private readonly List<string> _events = new();
@@ -284,7 +284,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
         {
             DataType = typeof(IDockWindow),
             ItemsSource = new Binding("Layout.VisibleDockables") { FallbackValue = null },
-            Content = ToTemplateContent(XamlClosure_1.Build_31)
+            Content = ToTemplateContent(TreeRowBuilders.BuildRootDockRow)
         });
 
         var windowsTab = new TabItem { Content = windows };

@@ -1,10 +1,6 @@
-using System;
-using Avalonia.Controls;
-using Dock.Model.Core;
-using System.Runtime.CompilerServices;
 namespace Dock.Avalonia.Diagnostics.Controls;
 
-public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyPropertyChanged
+public partial class RootDockDebug
 {
     private partial class TreeRowBuilders
     {
@@ -21,9 +17,8 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             // converter object rather than allocating one per row.
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
             // The binding is attached after the converter is set, so the first value pushed into
-            // Text already goes through the converter. The last argument is null, meaning no
-            // anchor object is passed to the bind call.
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            // Text already goes through the converter.
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             // A fresh TextBlock is returned on every call; a template builder must not hand back
             // the same control twice, because a control can have only one visual parent.
             return textBlock;
@@ -38,7 +33,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         /// <summary>
@@ -50,7 +45,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildDockDockRow(global::System.IServiceProvider provider)
@@ -58,7 +53,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildGridDockRow(global::System.IServiceProvider provider)
@@ -66,7 +61,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         /// <summary>
@@ -78,7 +73,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildWrapDockRow(global::System.IServiceProvider provider)
@@ -86,7 +81,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildToolDockRow(global::System.IServiceProvider provider)
@@ -94,7 +89,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildDocumentDockRow(global::System.IServiceProvider provider)
@@ -102,7 +97,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         /// <summary>
@@ -114,7 +109,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildDockRow(global::System.IServiceProvider provider)
@@ -122,7 +117,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildProportionalDockSplitterRow(global::System.IServiceProvider provider)
@@ -130,7 +125,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildToolRow(global::System.IServiceProvider provider)
@@ -138,7 +133,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         /// <summary>
@@ -150,7 +145,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildDocumentRow(global::System.IServiceProvider provider)
@@ -158,7 +153,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         public static object BuildDocumentContentRow(global::System.IServiceProvider provider)
@@ -166,7 +161,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         /// <summary>
@@ -177,7 +172,7 @@ public partial class RootDockDebug : UserControl, System.ComponentModel.INotifyP
             var textBlock = new global::Avalonia.Controls.TextBlock();
             var binding = new global::Avalonia.Markup.Xaml.MarkupExtensions.CompiledBindingExtension();
             binding.Converter = global::Dock.Avalonia.Converters.TitleOrTypeNameConverter.Instance;
-            global::Avalonia.AvaloniaObjectExtensions.Bind(textBlock, global::Avalonia.Controls.TextBlock.TextProperty, binding, null);
+            textBlock.Bind(global::Avalonia.Controls.TextBlock.TextProperty, binding);
             return textBlock;
         }
         /// <summary>

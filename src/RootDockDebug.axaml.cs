@@ -91,7 +91,7 @@ public partial class RootDockDebug : UserControl, INotifyPropertyChanged
     };
 
     // The row builder of each tree type, in the order of s_treeNodeTypes then s_treeLeafTypes;
-    // splitter rows get BuildGridDockSplitterRow's detail view instead of a text row.
+    // grid splitter rows get BuildGridDockSplitterRow's detail view instead of a text row.
     private static readonly Dictionary<Type, Func<IServiceProvider, object>> s_treeRows = new()
     {
         [typeof(IRootDock)] = TreeRowBuilders.BuildRootDockRow,
